@@ -8,6 +8,7 @@ namespace ObleTor.Core
     {
         private ServiceController serviceController;
         private bool isRunning;
+        private int runs;
 
         public ServiceMonitor()
         {
@@ -19,14 +20,14 @@ namespace ObleTor.Core
         /// </summary>
         public void Start()
         {
-            if (isRunning)
+            if (Interlocked.Exchange(ref isRunning, true))
             {
                 return;
             }
 
-            isRunning = true;
+            int run = ++runs;
 
-            while (isRunning)
+            while (isRunning && run == runs)
             {
                 try
                 {
